@@ -1,6 +1,7 @@
 using System;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using System.Web.UI;
 
 //
 // General Information about an assembly is controlled through the following 
@@ -53,3 +54,15 @@ using System.Runtime.CompilerServices;
 //
 [assembly: AssemblyDelaySign(false)]
 [assembly: AssemblyKeyName("")]
+
+//
+// Resources served through WebResource.axd.
+//
+[assembly: WebResource("DrameTec.Splitter2.Resources.oboutSplitter2.min.js", "text/javascript")]
+[assembly: WebResource("DrameTec.Splitter2.Resources.arrow_left.gif", "image/gif")]
+[assembly: WebResource("DrameTec.Splitter2.Resources.arrow_right.gif", "image/gif")]
+[assembly: WebResource("DrameTec.Splitter2.Resources.arrow_top.gif", "image/gif")]
+[assembly: WebResource("DrameTec.Splitter2.Resources.arrow_bottom.gif", "image/gif")]
+[assembly: WebResource("DrameTec.Splitter2.Resources.dividerHorizontal.gif", "image/gif")]
+[assembly: WebResource("DrameTec.Splitter2.Resources.dividerVertical.gif", "image/gif")]
+[assembly: WebResource("DrameTec.Splitter2.Resources.pixel.gif", "image/gif")]
