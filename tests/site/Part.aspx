@@ -1,0 +1,3 @@
+<%@ Page Language="C#" %>
+<!DOCTYPE html>
+<html><body><p id="part">loaded by Url</p></body></html>
