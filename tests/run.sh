@@ -6,7 +6,7 @@ cd "$(dirname "$0")/.."
 port=${TEST_PORT:-8181}
 bash host.sh tests/site "$port" &
 host=$!
-trap 'kill $host 2>/dev/null; wait $host 2>/dev/null' EXIT
+trap 'rc=$?; kill $host 2>/dev/null; wait $host 2>/dev/null || true; exit $rc' EXIT
 for page in Vertical Horizontal Two Ajax Part; do
   for i in $(seq 180); do
     [ "$(curl -s -o /dev/null -w '%{http_code}' "http://127.0.0.1:$port/$page.aspx")" = 200 ] && break
