@@ -57,15 +57,16 @@ namespace DrameTec.Splitter2
 
 		/// <summary>
 		/// Reads back the scroll offsets that OnPreRender wrote into hidden fields, named "h_" +
-		/// ClientID + "_1HeaderX" and so on. An empty field leaves the current value, which starts
-		/// at 0. Always returns false, so RaisePostDataChangedEvent is never triggered by this
-		/// control.
+		/// ClientID + "_1HeaderX" and so on. A missing, empty or non-integer field leaves the current
+		/// value, which starts at 0. Always returns false, so RaisePostDataChangedEvent is never
+		/// triggered by this control.
 		/// </summary>
 		public bool LoadPostData(String postDataKey, NameValueCollection postCollection)
 		{
 			if (RememberScrollPosition)
 			{
 				#region scroll
+				int scroll;
 				string _1HeaderScrollX = postCollection["h_" + this.ClientID + "_1HeaderX"];
 				string _1HeaderScrollY = postCollection["h_" + this.ClientID + "_1HeaderY"];
 
@@ -75,23 +76,23 @@ namespace DrameTec.Splitter2
 				string _1FooterScrollX = postCollection["h_" + this.ClientID + "_1FooterX"];
 				string _1FooterScrollY = postCollection["h_" + this.ClientID + "_1FooterY"];
 
-				if (!_1HeaderScrollX.Equals(string.Empty))
-					this._1HeaderScrollX = int.Parse(_1HeaderScrollX);
+				if (int.TryParse(_1HeaderScrollX, out scroll))
+					this._1HeaderScrollX = scroll;
 
-				if (!_1HeaderScrollY.Equals(string.Empty))
-					this._1HeaderScrollY = int.Parse(_1HeaderScrollY);
+				if (int.TryParse(_1HeaderScrollY, out scroll))
+					this._1HeaderScrollY = scroll;
 
-				if (!_1ContentScrollX.Equals(string.Empty))
-					this._1ContentScrollX = int.Parse(_1ContentScrollX);
+				if (int.TryParse(_1ContentScrollX, out scroll))
+					this._1ContentScrollX = scroll;
 
-				if (!_1ContentScrollY.Equals(string.Empty))
-					this._1ContentScrollY = int.Parse(_1ContentScrollY);
+				if (int.TryParse(_1ContentScrollY, out scroll))
+					this._1ContentScrollY = scroll;
 
-				if (!_1FooterScrollX.Equals(string.Empty))
-					this._1FooterScrollX = int.Parse(_1FooterScrollX);
+				if (int.TryParse(_1FooterScrollX, out scroll))
+					this._1FooterScrollX = scroll;
 
-				if (!_1FooterScrollY.Equals(string.Empty))
-					this._1FooterScrollY = int.Parse(_1FooterScrollY);
+				if (int.TryParse(_1FooterScrollY, out scroll))
+					this._1FooterScrollY = scroll;
 
 				string _2HeaderScrollX = postCollection["h_" + this.ClientID + "_2HeaderX"];
 				string _2HeaderScrollY = postCollection["h_" + this.ClientID + "_2HeaderY"];
@@ -102,23 +103,23 @@ namespace DrameTec.Splitter2
 				string _2FooterScrollX = postCollection["h_" + this.ClientID + "_2FooterX"];
 				string _2FooterScrollY = postCollection["h_" + this.ClientID + "_2FooterY"];
 
-				if (!_2HeaderScrollX.Equals(string.Empty))
-					this._2HeaderScrollX = int.Parse(_2HeaderScrollX);
+				if (int.TryParse(_2HeaderScrollX, out scroll))
+					this._2HeaderScrollX = scroll;
 
-				if (!_2HeaderScrollY.Equals(string.Empty))
-					this._2HeaderScrollY = int.Parse(_2HeaderScrollY);
+				if (int.TryParse(_2HeaderScrollY, out scroll))
+					this._2HeaderScrollY = scroll;
 
-				if (!_2ContentScrollX.Equals(string.Empty))
-					this._2ContentScrollX = int.Parse(_2ContentScrollX);
+				if (int.TryParse(_2ContentScrollX, out scroll))
+					this._2ContentScrollX = scroll;
 
-				if (!_2ContentScrollY.Equals(string.Empty))
-					this._2ContentScrollY = int.Parse(_2ContentScrollY);
+				if (int.TryParse(_2ContentScrollY, out scroll))
+					this._2ContentScrollY = scroll;
 
-				if (!_2FooterScrollX.Equals(string.Empty))
-					this._2FooterScrollX = int.Parse(_2FooterScrollX);
+				if (int.TryParse(_2FooterScrollX, out scroll))
+					this._2FooterScrollX = scroll;
 
-				if (!_2FooterScrollY.Equals(string.Empty))
-					this._2FooterScrollY = int.Parse(_2FooterScrollY);
+				if (int.TryParse(_2FooterScrollY, out scroll))
+					this._2FooterScrollY = scroll;
 				#endregion
 			}
 

@@ -34,6 +34,7 @@ namespace DrameTec.Splitter2
 
 		public bool LoadPostData(string postDataKey, NameValueCollection postCollection) {
 			if (this.RememberScrollPosition) {
+				int scroll;
 
 				// logic for panel 1
 				string scrollX1 = postCollection["h_" + ClientID + "_1HeaderX"];
@@ -43,18 +44,18 @@ namespace DrameTec.Splitter2
 				string scrollX3 = postCollection["h_" + ClientID + "_1FooterX"];
 				string scrollY3 = postCollection["h_" + ClientID + "_1FooterY"];
 
-				if (!scrollX1.Equals(string.Empty))
-					_1HeaderScrollX = int.Parse(scrollX1);
-				if (!scrollY1.Equals(string.Empty))
-					_1HeaderScrollY = int.Parse(scrollY1);
-				if (!scrollX2.Equals(string.Empty))
-					_1ContentScrollX = int.Parse(scrollX2);
-				if (!scrollY2.Equals(string.Empty))
-					_1ContentScrollY = int.Parse(scrollY2);
-				if (!scrollX3.Equals(string.Empty))
-					_1FooterScrollX = int.Parse(scrollX3);
-				if (!scrollY3.Equals(string.Empty))
-					_1FooterScrollY = int.Parse(scrollY3);
+				if (int.TryParse(scrollX1, out scroll))
+					_1HeaderScrollX = scroll;
+				if (int.TryParse(scrollY1, out scroll))
+					_1HeaderScrollY = scroll;
+				if (int.TryParse(scrollX2, out scroll))
+					_1ContentScrollX = scroll;
+				if (int.TryParse(scrollY2, out scroll))
+					_1ContentScrollY = scroll;
+				if (int.TryParse(scrollX3, out scroll))
+					_1FooterScrollX = scroll;
+				if (int.TryParse(scrollY3, out scroll))
+					_1FooterScrollY = scroll;
 
 				// logic for panel 2
 				string scrollX5 = postCollection["h_" + ClientID + "_2HeaderX"];
@@ -64,18 +65,18 @@ namespace DrameTec.Splitter2
 				string scrollX7 = postCollection["h_" + ClientID + "_2FooterX"];
 				string scrollY7 = postCollection["h_" + ClientID + "_2FooterY"];
 
-				if (!scrollX5.Equals(string.Empty))
-					_2HeaderScrollX = int.Parse(scrollX5);
-				if (!scrollY5.Equals(string.Empty))
-					_2HeaderScrollY = int.Parse(scrollY5);
-				if (!scrollX6.Equals(string.Empty))
-					_2ContentScrollX = int.Parse(scrollX6);
-				if (!scrollY6.Equals(string.Empty))
-					_2ContentScrollY = int.Parse(scrollY6);
-				if (!scrollX7.Equals(string.Empty))
-					_2FooterScrollX = int.Parse(scrollX7);
-				if (!scrollY7.Equals(string.Empty))
-					_2FooterScrollY = int.Parse(scrollY7);
+				if (int.TryParse(scrollX5, out scroll))
+					_2HeaderScrollX = scroll;
+				if (int.TryParse(scrollY5, out scroll))
+					_2HeaderScrollY = scroll;
+				if (int.TryParse(scrollX6, out scroll))
+					_2ContentScrollX = scroll;
+				if (int.TryParse(scrollY6, out scroll))
+					_2ContentScrollY = scroll;
+				if (int.TryParse(scrollX7, out scroll))
+					_2FooterScrollX = scroll;
+				if (int.TryParse(scrollY7, out scroll))
+					_2FooterScrollY = scroll;
 			}
 			return false;
 		}

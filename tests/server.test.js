@@ -55,7 +55,7 @@ test('CSSPath links its file, StyleFolder links its style.css with the built-in 
     assert.match(page, /id="h_RightP_Content" class="mine"/);
 });
 
-test('with RememberScrollPosition the hidden fields come back in the constructor call after a postback', async () => {
+test('with RememberScrollPosition the hidden fields come back in the constructor call after a postback; missing ones read as 0', async () => {
     for (const id of ['v', 'h']) {
         const page = await open((id == 'v' ? 'Vertical' : 'Horizontal') + '.aspx?' + id + '.RememberScrollPosition=true');
         await page.evaluate(id => {
@@ -66,6 +66,15 @@ test('with RememberScrollPosition the hidden fields come back in the constructor
         await page.waitForFunction(() => document.readyState == 'complete');
         assert.match(await page.content(), /\[ \[ \[3, 0\],\[0, 0\],\[0, 0\]\],\[\[0, 0\],\[0, 0\],\[0, 41\] \] \]/);
         await page.context().close();
+        // switched on only for a postback of a page that had no hidden fields: the offsets stay 0
+        const again = await open((id == 'v' ? 'Vertical' : 'Horizontal') + '.aspx');
+        await again.evaluate(id => {
+            document.forms[0].action += '?' + id + '.RememberScrollPosition=true';
+            document.forms[0].submit();
+        }, id);
+        await again.waitForFunction(() => document.readyState == 'complete');
+        assert.match(await again.content(), /\[ \[ \[0, 0\],\[0, 0\],\[0, 0\]\],\[\[0, 0\],\[0, 0\],\[0, 0\] \] \]/);
+        await again.context().close();
     }
 });
 
