@@ -203,7 +203,7 @@ namespace DrameTec.Splitter2
 		#endregion
 		#region CookieDays
 		[Category("Splitter settings")]
-		[DefaultValue(2)]
+		[DefaultValue(30)]
 		[Description("Number of days to keep splitter position in cookie.")]
 		[Bindable(true)]
 		public int CookieDays

@@ -166,7 +166,7 @@ namespace DrameTec.Splitter2
         [
         Bindable(true),
         Category("Splitter settings"),
-        DefaultValue(2),
+        DefaultValue(30),
         Description("Number of days to keep splitter position in cookie.")
         ]
         public int CookieDays
