@@ -1023,7 +1023,7 @@ namespace DrameTec.Splitter2
 
 			// Two pairs: collapse tooltips for top and bottom, then expand tooltips for top and
 			// bottom.
-			string _CollapseExpandTooltip = " [ ['" + this.CollapseTopTooltip + "', '" + this.CollapseBottomTooltip + "'],['" + this.ExpandTopTooltip + "', '" + this.ExpandBottomTooltip + "'] ] ";
+			string _CollapseExpandTooltip = " [ ['" + HttpUtility.JavaScriptStringEncode(this.CollapseTopTooltip) + "', '" + HttpUtility.JavaScriptStringEncode(this.CollapseBottomTooltip) + "'],['" + HttpUtility.JavaScriptStringEncode(this.ExpandTopTooltip) + "', '" + HttpUtility.JavaScriptStringEncode(this.ExpandBottomTooltip) + "'] ] ";
 
             // With no stylesheet path, the built-in class names are used and an inline style block
             // is written. The Style image URLs are set before GetStyle is read, so the generated

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Specialized;
 using System.Text;
+using System.Web;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.ComponentModel;
@@ -1133,7 +1134,7 @@ namespace DrameTec.Splitter2
 			string _scroll = "[ [ [" + this._1HeaderScrollX + ", " + this._1HeaderScrollY + "],[" + this._1ContentScrollX + ", " + this._1ContentScrollY + "],[" + this._1FooterScrollX + ", " + this._1FooterScrollY + "]],[[" + this._2HeaderScrollX + ", " + this._2HeaderScrollY + "],[" + this._2ContentScrollX + ", " + this._2ContentScrollY + "],[" + this._2FooterScrollX + ", " + this._2FooterScrollY + "] ] ] ";
 
 			// collapse / expand tooltips
-			string _tooltips = " [ ['" + this.CollapseLeftTooltip + "', '" + this.CollapseRightTooltip + "'],['" + this.ExpandLeftTooltip + "', '" + this.ExpandRightTooltip + "'] ] ";
+			string _tooltips = " [ ['" + HttpUtility.JavaScriptStringEncode(this.CollapseLeftTooltip) + "', '" + HttpUtility.JavaScriptStringEncode(this.CollapseRightTooltip) + "'],['" + HttpUtility.JavaScriptStringEncode(this.ExpandLeftTooltip) + "', '" + HttpUtility.JavaScriptStringEncode(this.ExpandRightTooltip) + "'] ] ";
 
 			// write the CSS for splitter
             if (this.CSSPath == string.Empty)
