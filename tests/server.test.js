@@ -57,7 +57,8 @@ test('CSSPath links its file, StyleFolder links its style.css with the built-in 
 
 test('with RememberScrollPosition the hidden fields come back in the constructor call after a postback; missing ones read as 0', async () => {
     for (const id of ['v', 'h']) {
-        const page = await open((id == 'v' ? 'Vertical' : 'Horizontal') + '.aspx?' + id + '.RememberScrollPosition=true');
+        const path = (id == 'v' ? 'Vertical' : 'Horizontal') + '.aspx';
+        const page = await open(path + '?' + id + '.RememberScrollPosition=true');
         await page.evaluate(id => {
             document.getElementById('h_' + id + '_1HeaderX').value = '3';
             document.getElementById('h_' + id + '_2FooterY').value = '41';
@@ -67,7 +68,7 @@ test('with RememberScrollPosition the hidden fields come back in the constructor
         assert.match(await page.content(), /\[ \[ \[3, 0\],\[0, 0\],\[0, 0\]\],\[\[0, 0\],\[0, 0\],\[0, 41\] \] \]/);
         await page.context().close();
         // switched on only for a postback of a page that had no hidden fields: the offsets stay 0
-        const again = await open((id == 'v' ? 'Vertical' : 'Horizontal') + '.aspx');
+        const again = await open(path);
         await again.evaluate(id => {
             document.forms[0].action += '?' + id + '.RememberScrollPosition=true';
             document.forms[0].submit();
